@@ -236,5 +236,6 @@ public class CloseGrid : MonoBehaviour
         DestroyButton.interactable = true;
         // Hides the delete help panel in case the call came from delete mode.
         DeleteInfoPanel.SetActive(false);
+        GameObject.Find("gui").GetComponent<PauseMenu>().GridOn = false;
     }
 }

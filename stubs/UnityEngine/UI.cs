@@ -36,7 +36,7 @@ namespace UnityEngine.UI
     public class Button : Behaviour
     {
         public bool interactable = true;
-        public readonly Events.UnityEvent onClick = new Events.UnityEvent();
+        public Events.UnityEvent onClick { get; } = new Events.UnityEvent();
 
         /// <summary>
         /// A click given by the host; a locked button ignores it.
