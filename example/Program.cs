@@ -223,6 +223,8 @@ public static class Program
                 }
             }
         }
+        // The scene starts: every script's Start runs before the player's first input.
+        Engine.Frame();
     }
 
     /// <summary>
