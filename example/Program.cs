@@ -244,11 +244,13 @@ public static class Program
                 case "key":
                     Input.PressKey(word[1]);
                     break;
-                case "click":
-                    Input.Click();
-                    goto case "move";
                 case "move":
+                case "click":
                     Input.mousePosition = new Vector3(float.Parse(word[1], CultureInfo.InvariantCulture), float.Parse(word[2], CultureInfo.InvariantCulture), 0);
+                    if (word[0] == "click")
+                    {
+                        Input.Click();
+                    }
                     break;
                 case "set" when word[2] == "active":
                     named[word[1]].SetActive(bool.Parse(word[3]));
@@ -268,9 +270,9 @@ public static class Program
                     return;
             }
         }
-        catch (Exception e) when (e is IndexOutOfRangeException || e is KeyNotFoundException || e is FormatException || e is InvalidOperationException)
+        catch (Exception e)
         {
-            Console.WriteLine(Help);
+            Console.WriteLine(e.GetType().Name + ": " + e.Message);
             return;
         }
         for (int i = 0; i < frames; i++)
