@@ -116,6 +116,7 @@ public class BuildTests : Play
         Assert.Equal(new[] { new Vector2(1, 0) }, Placed("Office1E"));
         Assert.Equal(50, Payroll);
         Assert.Equal(4400, Money);
+        Assert.False(Shown("Office1ETemp") || Shown("grid"));
     }
 
     [Fact]
