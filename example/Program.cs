@@ -170,9 +170,10 @@ public static class Program
         Obj("DestroyTemp");
         Add<DeleteScript>("DestroyTemp", "ExplosionObject", Tile("explosion", "explosion"), "allTilesLayer", tiles, "blastDoorRemovalDLincreaseBy", 5f,
             "EZofficeTemp", Obj("Office1ETemp"), "LCofficeTemp", Obj("OfficeLCupTemp"));
+        GameObject boulder = Tile("boulder", "boulder");
         foreach (Vector3 cell in new[] { new Vector3(3, 3, 0), new Vector3(-4, -2, 0), new Vector3(6, -3, 0) })
         {
-            UnityEngine.Object.Instantiate(Tile("boulder", "boulder"), cell, Quaternion.identity);
+            UnityEngine.Object.Instantiate(boulder, cell, Quaternion.identity);
         }
 
         Enable_DisableCamMovement camMovement = Add<Enable_DisableCamMovement>("CamMovementBtns");
