@@ -168,7 +168,9 @@ public static class Program
         Rotate("OfficeLCTempScriptHolder", "OfficeLCupTemp", "OfficeLCrightTemp", "OfficeLCdownTemp", "OfficeLCleftTemp");
 
         Obj("DestroyTemp");
-        Add<DeleteScript>("DestroyTemp", "ExplosionObject", Tile("explosion", "explosion"), "allTilesLayer", tiles, "blastDoorRemovalDLincreaseBy", 5f,
+        GameObject explosion = Engine.Prefab(new GameObject("explosion"));
+        explosion.tag = "explosion";
+        Add<DeleteScript>("DestroyTemp", "ExplosionObject", explosion, "allTilesLayer", tiles, "blastDoorRemovalDLincreaseBy", 5f,
             "EZofficeTemp", Obj("Office1ETemp"), "LCofficeTemp", Obj("OfficeLCupTemp"));
         GameObject boulder = Tile("boulder", "boulder");
         foreach (Vector3 cell in new[] { new Vector3(3, 3, 0), new Vector3(-4, -2, 0), new Vector3(6, -3, 0) })

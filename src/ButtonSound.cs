@@ -32,6 +32,9 @@ public class ButtonSound :MonoBehaviour
     public void PlaySound()
     {
         // PlayOneShot lets overlapping clicks play without cutting each other off.
-        source.PlayOneShot(sound);
+        if (source != null)
+        {
+            source.PlayOneShot(sound);
+        }
     }
 }

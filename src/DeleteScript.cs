@@ -62,9 +62,14 @@ public class DeleteScript : MonoBehaviour
             // The bounds of the buildable map; clicks outside it are ignored.
             if (-20.5f < mousePos.x && mousePos.x < 19.5f && -9.5f < mousePos.y && mousePos.y < 10.5f)
             {
-                // Plain and untagged corridors are removed for free. A miss outside any collider
-                // leaves collider null, and reading its tag then throws.
-                if (clickCollider.collider.tag == untagged || clickCollider.collider.tag == "EZcorridorV"  || clickCollider.collider.tag == "HCcorridorV" || clickCollider.collider.tag == "LCcorridorV" || clickCollider.collider.tag == "EZcorridorH" || clickCollider.collider.tag == "HCcorridorH" || clickCollider.collider.tag == "LCcorridorH")
+                // An empty cell has nothing to delete. Plain and untagged corridors are removed for
+                // free.
+                if (clickCollider.collider == null)
+                {
+                    Debug.Log("Nothing to delete...");
+                }
+
+                else if (clickCollider.collider.tag == untagged || clickCollider.collider.tag == "EZcorridorV"  || clickCollider.collider.tag == "HCcorridorV" || clickCollider.collider.tag == "LCcorridorV" || clickCollider.collider.tag == "EZcorridorH" || clickCollider.collider.tag == "HCcorridorH" || clickCollider.collider.tag == "LCcorridorH")
                 {
                     Destroy(clickCollider.collider.gameObject);
 
@@ -75,14 +80,14 @@ public class DeleteScript : MonoBehaviour
 
                     Vector2 destroyPos2 = Camera.main.ScreenToWorldPoint(this.transform.position);
 
-                    // Casts again after spawning in case the new explosion is the collider found,
-                    // so it can be timed out.
+                    // Casts again after spawning, but the tile is only destroyed at the end of the frame,
+                    // so the cast finds the tile. The explosion is timed out through destroyTemp.
                     RaycastHit2D clickCollider2 = Physics2D.Raycast(mousePos, Vector2.zero, Mathf.Infinity, allTilesLayer.value);
 
-                    if (clickCollider2.collider.tag == "explosion")
+                    if (destroyTemp.tag == "explosion")
                     {
                         // 0.667 seconds, so the explosion disappears about when its effect ends.
-                        Destroy(clickCollider2.collider.gameObject, 0.667f);
+                        Destroy(destroyTemp, 0.667f);
                     }
 
                     Debug.Log("Deleted");
@@ -103,9 +108,9 @@ public class DeleteScript : MonoBehaviour
 
                         RaycastHit2D clickCollider2 = Physics2D.Raycast(mousePos, Vector2.zero, Mathf.Infinity, allTilesLayer.value);
 
-                        if (clickCollider2.collider.tag == "explosion")
+                        if (destroyTemp.tag == "explosion")
                         {
-                            Destroy(clickCollider2.collider.gameObject, 0.667f);
+                            Destroy(destroyTemp, 0.667f);
                         }
 
                         // Uses the balance read at the click, for example 1500 becomes 500.
@@ -130,9 +135,9 @@ public class DeleteScript : MonoBehaviour
 
                     RaycastHit2D clickCollider2 = Physics2D.Raycast(mousePos, Vector2.zero, Mathf.Infinity, allTilesLayer.value);
 
-                    if (clickCollider2.collider.tag == "explosion")
+                    if (destroyTemp.tag == "explosion")
                     {
-                        Destroy(clickCollider2.collider.gameObject, 0.667f);
+                        Destroy(destroyTemp, 0.667f);
                     }
 
                     // Removing an office takes its salary, read from the template, off the total
@@ -152,9 +157,9 @@ public class DeleteScript : MonoBehaviour
 
                     RaycastHit2D clickCollider2 = Physics2D.Raycast(mousePos, Vector2.zero, Mathf.Infinity, allTilesLayer.value);
 
-                    if (clickCollider2.collider.tag == "explosion")
+                    if (destroyTemp.tag == "explosion")
                     {
-                        Destroy(clickCollider2.collider.gameObject, 0.667f);
+                        Destroy(destroyTemp, 0.667f);
                     }
 
                     // Light containment offices also read their salary from a
@@ -174,9 +179,9 @@ public class DeleteScript : MonoBehaviour
 
                     RaycastHit2D clickCollider2 = Physics2D.Raycast(mousePos, Vector2.zero, Mathf.Infinity, allTilesLayer.value);
 
-                    if (clickCollider2.collider.tag == "explosion")
+                    if (destroyTemp.tag == "explosion")
                     {
-                        Destroy(clickCollider2.collider.gameObject, 0.667f);
+                        Destroy(destroyTemp, 0.667f);
                     }
 
                     // Removing a blast door lowers danger level by the set amount.

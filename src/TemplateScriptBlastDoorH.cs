@@ -33,10 +33,10 @@ public class TemplateScriptBlastDoorH : MonoBehaviour
     void Update()
     {
         // Above 76 danger the grid is closed every frame, so no door can be placed at that level.
-        // The rest of Update still runs in that frame.
         if(StatsScriptHolder.GetComponent<StatScript>().dangerLevel > 76f)
         {
             close();
+            return;
         }
 
         mousePos = Camera.main.ScreenToWorldPoint(Input.mousePosition); //koi click korlam sekhan hote mouse er position mousePos var ee die dilam

@@ -75,6 +75,7 @@ public class DeleteTests : Play
         Run("press DestroyButton");
         Assert.Contains("Nothing to delete...", Run("click " + At(0, 0)));
         Assert.Single(Placed("gate"));
+        Assert.Contains("Nothing to delete...", Run("click " + At(2, 2)));
 
         string outside = Run("key c", "key c", "click 0 400");
         Assert.DoesNotContain("Nothing to delete...", outside);
