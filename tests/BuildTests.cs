@@ -153,18 +153,19 @@ public class BuildTests : Play
     [Fact]
     public void BlastDoorGridClosesAbove76Danger()
     {
-        Run("set StatsScriptHolder StatScript dangerLevel 77", "press BlastDoorBtn");
-
-        Assert.False(Shown("blastDoorHTemp") || Shown("grid"));
-        Assert.False(Locked("ShopBTN"));
-
         // Danger passing 76 while the grid is open closes it before that frame's click.
         PlaceGate();
         Run("press EZbtn1", "click " + At(1, 0), "key escape", "press BlastDoorBtn");
+        Assert.True(Shown("blastDoorHTemp"));
         Get<StatScript>("StatsScriptHolder").dangerLevel = 77;
         Run("click " + At(1, 0));
         Assert.Empty(Placed("blastDoorH"));
         Assert.False(Shown("blastDoorHTemp") || Get<PauseMenu>("gui").GridOn);
+
+        Run("set StatsScriptHolder StatScript dangerLevel 77", "press BlastDoorBtn");
+
+        Assert.False(Shown("blastDoorHTemp") || Shown("grid"));
+        Assert.False(Locked("ShopBTN"));
     }
 
     [Fact]
