@@ -16,7 +16,7 @@ public class CameraController : MonoBehaviour
     /// <summary>
     /// Fixed camera depth so the 2D scene stays in front of the camera.
     /// </summary>
-    int ten = -10;
+    int camDepth = -10;
 
     void Start()
     {
@@ -49,7 +49,7 @@ public class CameraController : MonoBehaviour
         pos.x = Mathf.Clamp(pos.x, -panLimit.x, panLimit.x);
         pos.y = Mathf.Clamp(pos.y, -panLimit.y, panLimit.y);
 
-        totalPos = new Vector3(pos.x, pos.y, ten);
+        totalPos = new Vector3(pos.x, pos.y, camDepth);
         transform.position = totalPos;
 
         if (Input.GetKeyDown("c"))
