@@ -9,9 +9,9 @@ public class HCbuyScript : MonoBehaviour
     public Button[] HCbtns;
 
     /// <summary>
-    /// Unlocks every heavy containment shop button; named as TemplateCheckpointScript calls it.
+    /// Unlocks every heavy containment shop button.
     /// </summary>
-    public void enableLCbtns()
+    public void enableHCbtns()
     {
         foreach (Button btn in HCbtns)
         {

@@ -104,7 +104,7 @@ public class TemplateCheckpointScript : MonoBehaviour
                 }
                 if (IsLCcheckpoint2)
                 {
-                    HCbuyScriptObj.GetComponent<HCbuyScript>().enableLCbtns();
+                    HCbuyScriptObj.GetComponent<HCbuyScript>().enableHCbtns();
                 }
             }
         }
