@@ -51,8 +51,6 @@ public class DeleteScript : MonoBehaviour
 
         if (Input.GetMouseButtonDown(0))
         {
-            Vector2 destroyPos = Camera.main.ScreenToWorldPoint(this.transform.position);
-
             // A zero-length ray acts as a point query for the tile collider under the mouse on the
             // tiles layer.
             RaycastHit2D clickCollider = Physics2D.Raycast(mousePos, Vector2.zero, Mathf.Infinity, allTilesLayer.value);
@@ -78,12 +76,6 @@ public class DeleteScript : MonoBehaviour
                     // The explosion spawns at the snapped cell position, not the raw mouse point.
                     destroyTemp = Instantiate(ExplosionObject, this.transform.position, Quaternion.identity);
 
-                    Vector2 destroyPos2 = Camera.main.ScreenToWorldPoint(this.transform.position);
-
-                    // Casts again after spawning, but the tile is only destroyed at the end of the frame,
-                    // so the cast finds the tile. The explosion is timed out through destroyTemp.
-                    RaycastHit2D clickCollider2 = Physics2D.Raycast(mousePos, Vector2.zero, Mathf.Infinity, allTilesLayer.value);
-
                     if (destroyTemp.tag == "explosion")
                     {
                         // 0.667 seconds, so the explosion disappears about when its effect ends.
@@ -103,10 +95,6 @@ public class DeleteScript : MonoBehaviour
                         GameObject destroyTemp;
 
                         destroyTemp = Instantiate(ExplosionObject, this.transform.position, Quaternion.identity);
-
-                        Vector2 destroyPos2 = Camera.main.ScreenToWorldPoint(this.transform.position);
-
-                        RaycastHit2D clickCollider2 = Physics2D.Raycast(mousePos, Vector2.zero, Mathf.Infinity, allTilesLayer.value);
 
                         if (destroyTemp.tag == "explosion")
                         {
@@ -131,10 +119,6 @@ public class DeleteScript : MonoBehaviour
 
                     destroyTemp = Instantiate(ExplosionObject, this.transform.position, Quaternion.identity);
 
-                    Vector2 destroyPos2 = Camera.main.ScreenToWorldPoint(this.transform.position);
-
-                    RaycastHit2D clickCollider2 = Physics2D.Raycast(mousePos, Vector2.zero, Mathf.Infinity, allTilesLayer.value);
-
                     if (destroyTemp.tag == "explosion")
                     {
                         Destroy(destroyTemp, 0.667f);
@@ -153,10 +137,6 @@ public class DeleteScript : MonoBehaviour
 
                     destroyTemp = Instantiate(ExplosionObject, this.transform.position, Quaternion.identity);
 
-                    Vector2 destroyPos2 = Camera.main.ScreenToWorldPoint(this.transform.position);
-
-                    RaycastHit2D clickCollider2 = Physics2D.Raycast(mousePos, Vector2.zero, Mathf.Infinity, allTilesLayer.value);
-
                     if (destroyTemp.tag == "explosion")
                     {
                         Destroy(destroyTemp, 0.667f);
@@ -174,10 +154,6 @@ public class DeleteScript : MonoBehaviour
                     GameObject destroyTemp;
 
                     destroyTemp = Instantiate(ExplosionObject, this.transform.position, Quaternion.identity);
-
-                    Vector2 destroyPos2 = Camera.main.ScreenToWorldPoint(this.transform.position);
-
-                    RaycastHit2D clickCollider2 = Physics2D.Raycast(mousePos, Vector2.zero, Mathf.Infinity, allTilesLayer.value);
 
                     if (destroyTemp.tag == "explosion")
                     {

@@ -51,8 +51,6 @@ public class TemplateCheckpointScript : MonoBehaviour
 
         if(Input.GetMouseButtonDown(0))
         {
-            //tran var variables er modhe prothome world space position asigned kore dilam and 2iye tose mousePos er shathe
-            Vector2 tran = Camera.main.ScreenToWorldPoint(transform.position);
             // A zero direction makes this a point test at the raw mouse position, not at the
             // snapped cell. Any collider on allTilesLayer there blocks placement.
             RaycastHit2D Found = Physics2D.Raycast(mousePos, Vector2.zero, Mathf.Infinity, allTilesLayer);

@@ -33,8 +33,6 @@ public class TemplateScriptEoffice : MonoBehaviour
 
         if (Input.GetMouseButtonDown(0))
         {
-            //tran var variables er modhe prothome world space position asigned kore dilam and 2iye tose mousePos er shathe
-            Vector2 tran = Camera.main.ScreenToWorldPoint(transform.position);
             RaycastHit2D Found = Physics2D.Raycast(mousePos, Vector2.zero, Mathf.Infinity, allTilesLayer);
             Collider2D return_allTiles = Found.collider;
 
