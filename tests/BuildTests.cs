@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The shop, placement on the grid, unlocks, rotation and cancelling (J3 to J10).
+/// The shop, placement on the grid, unlocks, rotation and cancelling.
 /// </summary>
 public class BuildTests : Play
 {

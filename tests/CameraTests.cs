@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Camera pan and zoom (J1), and freezing them (J2).
+/// Camera pan and zoom, and freezing them.
 /// </summary>
 public class CameraTests : Play
 {

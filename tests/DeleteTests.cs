@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Delete mode (J11): what a click removes, and what it costs or gives back.
+/// Delete mode: what a click removes, and what it costs or gives back.
 /// </summary>
 public class DeleteTests : Play
 {

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Menus and feedback (J12 to J17).
+/// Menus and feedback.
 /// </summary>
 public class MenuTests : Play
 {
