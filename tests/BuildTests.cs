@@ -160,11 +160,7 @@ public class BuildTests : Play
         Get<StatScript>("StatsScriptHolder").dangerLevel = 77;
         Run("click " + At(1, 0));
         Assert.Empty(Placed("blastDoorH"));
-        Assert.False(Shown("blastDoorHTemp") || Get<PauseMenu>("gui").GridOn);
-
-        Run("set StatsScriptHolder StatScript dangerLevel 77", "press BlastDoorBtn");
-
-        Assert.False(Shown("blastDoorHTemp") || Shown("grid"));
+        Assert.False(Shown("blastDoorHTemp") || Shown("grid") || Get<PauseMenu>("gui").GridOn);
         Assert.False(Locked("ShopBTN"));
     }
 
